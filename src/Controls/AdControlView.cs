@@ -1,0 +1,11 @@
+using Xamarin.Forms;
+
+namespace XTxT.Controls
+{
+    public class AdControlView : View
+    {
+        public AdControlView()
+        {
+        }
+    }
+}
