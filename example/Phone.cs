@@ -88,9 +88,14 @@ namespace XTxT.Example
 
             public void Run(Action action)
             {
+                var previous = Current;
                 SetSynchronizationContext(this);
-                action();
-                while (running > 0 || queue.Count > 0) queue.Take()();
+                try
+                {
+                    action();
+                    while (running > 0 || queue.Count > 0) queue.Take()();
+                }
+                finally { SetSynchronizationContext(previous); }
             }
         }
     }

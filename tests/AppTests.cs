@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Threading.Tasks;
 using Xunit;
 using XTxT.ListView_Folder;
 using XTxT.MySQLite;
@@ -17,9 +18,9 @@ namespace XTxT.Tests
         }
 
         [Fact]
-        public void Models_lists_the_built_in_and_saved_models()
+        public async Task Models_lists_the_built_in_and_saved_models()
         {
-            App.SQ_1.SaveModel(new Models_db("Secret", "Ann", "abc", "xyz")).Wait();
+            await App.SQ_1.SaveModel(new Models_db("Secret", "Ann", "abc", "xyz"));
             var screen = Run("", "select MyListView 1");
             Assert.Contains("Models_ListView_PD:\n  0. Model 1 / by default\n  1. Model 2 / by default\n", screen);
             Assert.Contains("Models_ListView:\n  0. Secret / Ann\n", screen);
@@ -34,24 +35,24 @@ namespace XTxT.Tests
         }
 
         [Fact]
-        public void Saved_model_is_updated_then_deleted_on_yes()
+        public async Task Saved_model_is_updated_then_deleted_on_yes()
         {
-            App.SQ_1.SaveModel(new Models_db("Secret", "Ann", "abc", "xyz")).Wait();
+            await App.SQ_1.SaveModel(new Models_db("Secret", "Ann", "abc", "xyz"));
             var screen = Run("", "select MyListView 1", "select Models_ListView 0");
             Assert.Contains("Cara_ori: abc\n", screen);
             Assert.Contains("Cara_cry: xyz\nName\nNom_modele: Secret\nWith\nAvec_qui: Ann\n", screen);
 
             Run("", "type Cara_ori A B D", "type Nom_modele Code", "tap Bt_Update");
-            var model = App.SQ_1.GetModelsAsync().Result.Single();
+            var model = (await App.SQ_1.GetModelsAsync()).Single();
             Assert.Equal(("Code", "abd", "xyz"), (model.Name_Model, model.Car_Ori, model.Car_Modi));
             Assert.IsType<MyListView>(Phone.Current);
 
             Run("No\n", "select Models_ListView 0", "tap Bt_Delete");
             Assert.IsType<UpdateModel>(Phone.Current);
-            Assert.Single(App.SQ_1.GetModelsAsync().Result);
+            Assert.Single((await App.SQ_1.GetModelsAsync()));
 
             screen = Run("Yes\n", "tap Bt_Delete");
-            Assert.Empty(App.SQ_1.GetModelsAsync().Result);
+            Assert.Empty((await App.SQ_1.GetModelsAsync()));
             Assert.EndsWith("Models_ListView:\n", screen);
         }
     }
