@@ -49,11 +49,23 @@ namespace XTxT.Tests
 
             Run("No\n", "select Models_ListView 0", "tap Bt_Delete");
             Assert.IsType<UpdateModel>(Phone.Current);
-            Assert.Single((await App.SQ_1.GetModelsAsync()));
+            Assert.Single(await App.SQ_1.GetModelsAsync());
 
             screen = Run("Yes\n", "tap Bt_Delete");
-            Assert.Empty((await App.SQ_1.GetModelsAsync()));
+            Assert.Empty(await App.SQ_1.GetModelsAsync());
             Assert.EndsWith("Models_ListView:\n", screen);
+        }
+
+        [Fact]
+        public void Added_model_is_listed_and_ciphers_on_Home_with_its_own_characters()
+        {
+            var screen = Run("", "select MyListView 1", "tap Bt_add", "type Cara_ori A bc", "type Cara_cry xyz",
+                "type Nom_modele Secret", "type Avec_qui Ann", "tap Bt_Save");
+            Assert.Contains("Models_ListView:\n  0. Secret / Ann\n", screen);
+
+            Assert.Contains("  3. Secret *\n", Run("", "select MyListView 0", "pick Pick_model 3"));
+            Assert.Contains("Txt_result: zxy\n", Run("", "type Txt_entre cab", "tap Bt_Crypt"));
+            Assert.Contains("Txt_result: cab\n", Run("", "type Txt_entre zxy", "tap Bt_Decrypt"));
         }
     }
 }
