@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using Xamarin.Forms;
-using XTxT.MasterDetailPage_Dossier;
 
 namespace XTxT.Example
 {
@@ -20,7 +19,7 @@ namespace XTxT.Example
         }
 
         public App App { get; private set; }
-        MyMasterDetailPage Main => (MyMasterDetailPage)App.MainPage;
+        MasterDetailPage Main => (MasterDetailPage)App.MainPage;
         public Page Current => ((NavigationPage)Main.Detail).CurrentPage;
 
         /// <summary>select NAME N, tap NAME, type NAME TEXT or pick NAME N; its handlers run to their end.</summary>

@@ -192,11 +192,7 @@ namespace Xamarin.Forms
         public IList ItemsSource { get; set; }
         public int SelectedIndex { get; set; } = -1;
 
-        public object SelectedItem
-        {
-            get => SelectedIndex >= 0 && SelectedIndex < ItemsSource?.Count ? ItemsSource[SelectedIndex] : null;
-            set => SelectedIndex = ItemsSource?.IndexOf(value) ?? -1;
-        }
+        public object SelectedItem => SelectedIndex >= 0 && SelectedIndex < ItemsSource?.Count ? ItemsSource[SelectedIndex] : null;
     }
 
     public class SelectedItemChangedEventArgs : EventArgs
