@@ -54,6 +54,10 @@ namespace XTxT.Tests
             screen = Run("Yes\n", "tap Bt_Delete");
             Assert.Empty(await App.SQ_1.GetModelsAsync());
             Assert.EndsWith("Models_ListView:\n", screen);
+
+            await App.SQ_1.SaveModel(new Models_db("Secret", "Ann", "", ""));
+            Run("No\n", "select MyListView 1", "select Models_ListView 0", "tap Bt_Delete");
+            Assert.Single(await App.SQ_1.GetModelsAsync());
         }
 
         [Fact]

@@ -45,7 +45,7 @@ namespace XTxT.ListView_Folder
 
         private async void Bt_Delete_Clicked(object sender, EventArgs e)
         {
-            if (Cara_ori.Text != "" || Cara_cry.Text != "" || Nom_modele.Text == "" || Avec_qui.Text == ""){
+            if (Cara_ori.Text != "" || Cara_cry.Text != "" || Nom_modele.Text != "" || Avec_qui.Text != ""){
                 if (await DisplayAlert(null, String_res.Resource1.Msg_Delete, String_res.Resource1.Yes, String_res.Resource1.No))    
                 {
                     var models = new Models_db(Nom_modele.Text, Avec_qui.Text, Cara_ori.Text, Cara_cry.Text);
